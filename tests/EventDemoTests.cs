@@ -48,10 +48,9 @@ namespace eventDemo.Tests
     [Fact]
     public void HandlersRunInOrderOnOneArgsObjectAndAThrowStopsTheRest()
     {
-      Publisher pub = null;
       string text = Output(() =>
       {
-        pub = new Publisher();
+        Publisher pub = new Publisher();
         pub.someEvent += (sender, seva) => ((someEventArgs)seva).msg = "changed";
         new Subscriber(pub);
         pub.Publish();
@@ -63,7 +62,7 @@ namespace eventDemo.Tests
       Exception thrown = new InvalidOperationException("first handler");
       text = Output(() =>
       {
-        pub = new Publisher();
+        Publisher pub = new Publisher();
         pub.someEvent += (sender, seva) => throw thrown;
         new Subscriber(pub);
         Assert.Same(thrown, Assert.Throws<InvalidOperationException>(() => pub.Publish()));
