@@ -7,13 +7,13 @@ namespace eventDemo
     [STAThread]
     static void Main(string[] args)
     {
-      // sub is never used again, but the publisher's event still holds its handler and keeps it
-      // alive.
       Console.Write("\n  Demonstrating use of Delegates ");
       Console.Write("\n ================================\n");
       // create publisher, that specifies raising of delegates
       Publisher pub = new Publisher();
       // create subscriber, that specifies handling of delegates
+      // sub is never used again, but the publisher's event still holds its handler and keeps it
+      // alive.
       Subscriber sub = new Subscriber(pub);
       // generate an event where delegate called, for subscriber
       pub.Publish();
