@@ -12,9 +12,7 @@ namespace eventDemo
       // create publisher, that specifies raising of delegates
       Publisher pub = new Publisher();
       // create subscriber, that specifies handling of delegates
-      // sub is never used again, but the publisher's event still holds its handler and keeps it
-      // alive.
-      Subscriber sub = new Subscriber(pub);
+      new Subscriber(pub);
       // generate an event where delegate called, for subscriber
       pub.Publish();
       Console.Write("\n\n");
